@@ -327,6 +327,36 @@ namespace CareHeart
 		{
 		}
 
+		/// <summary>
+		/// Takes one reading for each ticked box, in the screen's order, and shows them together.
+		/// </summary>
+		private void btnSubmit_Click(object sender, System.EventArgs e)
+		{
+			if(noneChecked())
+			{
+				MessageBox.Show("Please select at least one reading.", "Take Readings");
+				return;
+			}
+			string readings = "";
+			if(chkBlood.Checked)
+			{
+				readings += "Blood Pressure: " + getRandom(100, 140) + "/" + getRandom(60, 90) + " mmHg\n";
+			}
+			if(chkHeartRate.Checked)
+			{
+				readings += "Heart Rate: " + getRandom(60, 100) + " bpm\n";
+			}
+			if(chkTemp.Checked)
+			{
+				readings += "Temperature: " + getRandom(97, 100) + " degrees F\n";
+			}
+			if(chkWeight.Checked)
+			{
+				readings += "Weight: " + getRandom(120, 200) + " lb\n";
+			}
+			MessageBox.Show(readings.TrimEnd(), "Readings");
+		}
+
 		private void btnExercises_Click(object sender, System.EventArgs e)
 		{
 			Hide();
