@@ -36,10 +36,10 @@ namespace CareHeart
 		/// <summary>
 		/// The same seed always reproduces the same sequence from getRandom.
 		/// </summary>
-		public TakeReadings(Form patient, Form hist, Form ei, int seed)
+		public TakeReadings(Form patient, Form hist, Form exercise, int seed)
 		{
 			historyScreen = hist;
-			exerciseScreen = ei;
+			exerciseScreen = exercise;
 			patientInfo = patient;
 			rand = new Random(seed);
 			//
@@ -62,11 +62,11 @@ namespace CareHeart
 		/// Lets a form built with the parameterless constructor be wired up later. Until then,
 		/// navigation and getRandom find null fields.
 		/// </summary>
-		public void InitializeLinks(Form pat, Form hist, Form eI, int seed)
+		public void InitializeLinks(Form patient, Form hist, Form exercise, int seed)
 		{
 			historyScreen = hist;
-			exerciseScreen = eI;
-			patientInfo = pat;
+			exerciseScreen = exercise;
+			patientInfo = patient;
 			rand = new Random(seed);
 		}
 
