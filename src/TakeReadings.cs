@@ -382,7 +382,7 @@ namespace CareHeart
 		/// </summary>
 		public int getRandom(int min, int max)
 		{
-			return ((rand.Next()) % (max-min) + min);
+			return rand.Next() % (max-min) + min;
 		}
 
 		private void btnClearAll_Click(object sender, System.EventArgs e)
